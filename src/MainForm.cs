@@ -167,14 +167,15 @@ namespace JoshuaOneEight
             // normal colour.
             var diff = new Diff(mTxtVerse.Text, mVerse.Text);
             var results = diff.GetResults();
-            // The box is cleared and refilled one letter at a time, because setting SelectionColor
-            // before SelectedText colours only the text that is inserted next.
-            mTxtVerse.Text = string.Empty;
-            foreach(var result in results)
+            // The box is filled first and then each letter is selected and coloured, because Mono
+            // ignores a SelectionColor that is set before SelectedText is inserted.
+            mTxtVerse.Text = new string(results.Select(result => result.Letter).ToArray());
+            for (int index = 0; index < results.Length; index++)
             {
-                mTxtVerse.SelectionColor = (result.Matches) ? SystemColors.ControlText : Color.Red;
-                mTxtVerse.SelectedText = result.Letter.ToString();
+                mTxtVerse.Select(index, 1);
+                mTxtVerse.SelectionColor = (results[index].Matches) ? SystemColors.ControlText : Color.Red;
             }
+            mTxtVerse.Select(mTxtVerse.TextLength, 0);
 
             {
                 // Colours the target verse against the user's input, the reverse of the pass
@@ -182,12 +183,12 @@ namespace JoshuaOneEight
                 // holds the same letters as the typed input.
                 var reverseDiff = new Diff(mVerse.Text, mTxtVerse.Text);
                 var reverseResults = reverseDiff.GetResults();
-                mTxtAnswer.Text = string.Empty;
-                foreach (var result in reverseResults)
+                mTxtAnswer.Text = new string(reverseResults.Select(result => result.Letter).ToArray());
+                for (int index = 0; index < reverseResults.Length; index++)
                 {
+                    mTxtAnswer.Select(index, 1);
                     mTxtAnswer.SelectionColor = 
-                        (result.Matches) ? SystemColors.ControlText : Color.Red;
-                    mTxtAnswer.SelectedText = result.Letter.ToString();
+                        (reverseResults[index].Matches) ? SystemColors.ControlText : Color.Red;
                 }
             }
         }
