@@ -91,24 +91,18 @@ namespace JoshuaOneEight.Tests
         public void LearnHidesAndShowsTheAskedNumberOfWords()
         {
             var learn = ShowLearnForm("aa bb cc dd ee ff gg hh ii jj");
-            var count = Find<TextBox>(learn, "mTxtNumberOfWords");
-            var hide = Find<Button>(learn, "mBtnHide");
+            Func<string, string, int> press = (button, number) =>
+            {
+                Find<TextBox>(learn, "mTxtNumberOfWords").Text = number;
+                Find<Button>(learn, button).PerformClick();
+                return HiddenWords(learn);
+            };
 
-            count.Text = "3";
-            hide.PerformClick();
-            Assert.Equal(3, HiddenWords(learn));
-            count.Text = "5";
-            hide.PerformClick();
-            Assert.Equal(8, HiddenWords(learn));
-            count.Text = "2";
-            Find<Button>(learn, "mBtnShow").PerformClick();
-            Assert.Equal(6, HiddenWords(learn));
-            count.Text = "99";
-            hide.PerformClick();
-            Assert.Equal(10, HiddenWords(learn));
-            count.Text = "";
-            Find<Button>(learn, "mBtnShow").PerformClick();
-            Assert.Equal(10, HiddenWords(learn));
+            Assert.Equal(3, press("mBtnHide", "3"));
+            Assert.Equal(8, press("mBtnHide", "5"));
+            Assert.Equal(6, press("mBtnShow", "2"));
+            Assert.Equal(10, press("mBtnHide", "99"));
+            Assert.Equal(10, press("mBtnShow", ""));
         }
 
         [Fact]

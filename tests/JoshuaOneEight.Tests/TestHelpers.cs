@@ -18,7 +18,7 @@ namespace JoshuaOneEight.Tests
     public abstract class TestHelpers : IDisposable
     {
         private readonly string mOldDirectory = Directory.GetCurrentDirectory();
-        protected readonly string Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        private readonly string mFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 
         static TestHelpers()
         {
@@ -28,8 +28,8 @@ namespace JoshuaOneEight.Tests
 
         protected TestHelpers()
         {
-            Directory.CreateDirectory(Folder);
-            Directory.SetCurrentDirectory(Folder);
+            Directory.CreateDirectory(mFolder);
+            Directory.SetCurrentDirectory(mFolder);
         }
 
         public void Dispose()
@@ -39,7 +39,7 @@ namespace JoshuaOneEight.Tests
                 form.Dispose();
             }
             Directory.SetCurrentDirectory(mOldDirectory);
-            Directory.Delete(Folder, true);
+            Directory.Delete(mFolder, true);
         }
 
         protected static Verse V(string category, string topic, string passage, bool memorized = false, string text = "Jesus wept.")
