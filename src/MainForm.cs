@@ -109,20 +109,20 @@ namespace JoshuaOneEight
 
         void _HandleBtnCheckAnswerClick(object sender, EventArgs e)
         {
-            // Trailing whitespace is trimmed from the input and shown back in the box, so a final
-            // space or newline never lowers the verdict. The stored verse is compared untrimmed,
-            // so trailing whitespace in it can still stop an exact match.
+            // Trailing whitespace is trimmed from the input, shown back in the box, and from the
+            // stored verse, so a final space or newline on either side never lowers the verdict.
             mTxtVerse.Text = mTxtVerse.Text.TrimEnd();
-            mTxtAnswer.Text = mVerse.Text.TrimEnd();
+            var verseText = mVerse.Text.TrimEnd();
+            mTxtAnswer.Text = verseText;
 
             // The verdicts go from strictest to loosest: exact text, then ignoring case, then
             // ignoring case plus everything that is not a letter or digit.
-            if(mTxtVerse.Text == mVerse.Text)
+            if(mTxtVerse.Text == verseText)
             {
                 mLblAnswer.ForeColor = Color.Green;
                 mLblAnswer.Text = "Perfect!";
             }
-            else if(string.Compare(mTxtVerse.Text, mVerse.Text, true) == 0)
+            else if(string.Compare(mTxtVerse.Text, verseText, true) == 0)
             {
                 mLblAnswer.ForeColor = Color.Blue;
                 mLblAnswer.Text = "Correct, but casing is different";
@@ -141,8 +141,8 @@ namespace JoshuaOneEight
                     }
                 }
                 
-                var answerBuilder = new StringBuilder(mVerse.Text.Length);
-                foreach (char c in mVerse.Text)
+                var answerBuilder = new StringBuilder(verseText.Length);
+                foreach (char c in verseText)
                 {
                     if (char.IsLetterOrDigit(c))
                     {
@@ -165,7 +165,7 @@ namespace JoshuaOneEight
             // Colours the user's input letter by letter against the stored verse. Runs for every
             // verdict, so a "Perfect!" answer is still rebuilt here with every letter in the
             // normal colour.
-            var diff = new Diff(mTxtVerse.Text, mVerse.Text);
+            var diff = new Diff(mTxtVerse.Text, verseText);
             var results = diff.GetResults();
             // The box is filled first and then each letter is selected and coloured, because Mono
             // ignores a SelectionColor that is set before SelectedText is inserted.
@@ -181,7 +181,7 @@ namespace JoshuaOneEight
                 // Colours the target verse against the user's input, the reverse of the pass
                 // above. mTxtVerse.Text was just rebuilt from the forward diff results, so it
                 // holds the same letters as the typed input.
-                var reverseDiff = new Diff(mVerse.Text, mTxtVerse.Text);
+                var reverseDiff = new Diff(verseText, mTxtVerse.Text);
                 var reverseResults = reverseDiff.GetResults();
                 mTxtAnswer.Text = new string(reverseResults.Select(result => result.Letter).ToArray());
                 for (int index = 0; index < reverseResults.Length; index++)

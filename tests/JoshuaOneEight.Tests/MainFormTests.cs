@@ -58,9 +58,10 @@ namespace JoshuaOneEight.Tests
         [InlineData("Jesus wept.", "Perfect!")]
         [InlineData("jesus WEPT. \n", "Correct, but casing is different")]
         [InlineData("Jesus, wept", "Correct, but punctuation is different")]
-        public void CheckAnswerVerdicts(string typed, string verdict)
+        [InlineData("Jesus wept.", "Perfect!", "Jesus wept.\r\n")]
+        public void CheckAnswerVerdicts(string typed, string verdict, string stored = "Jesus wept.")
         {
-            WriteVerses(V("A", "T", "John 11:35", text: "Jesus wept."));
+            WriteVerses(V("A", "T", "John 11:35", text: stored));
             var form = StartMainForm();
             Select(form, "John 11:35");
 
