@@ -144,6 +144,7 @@ namespace JoshuaOneEight
             // 
             this.mTxtVerse.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.mTxtVerse.Enabled = false;
             this.mTxtVerse.Font = new System.Drawing.Font("Lucida Sans Typewriter", 9.75F);
             this.mTxtVerse.Location = new System.Drawing.Point(7, 24);
             this.mTxtVerse.Name = "mTxtVerse";

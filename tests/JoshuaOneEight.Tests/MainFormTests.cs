@@ -40,8 +40,10 @@ namespace JoshuaOneEight.Tests
         {
             WriteVerses(V("A", "T", "John 11:35", text: "Jesus wept."));
             var form = StartMainForm();
-            Select(form, "John 11:35");
             var input = Find<RichTextBox>(form, "mTxtVerse");
+            // Until a verse is selected the box takes no keys, so Return has no verse to check.
+            Assert.False(input.CanFocus);
+            Select(form, "John 11:35");
             var answer = Find<RichTextBox>(form, "mTxtAnswer");
 
             Type(input, "Jesus slept.");
