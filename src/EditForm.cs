@@ -243,6 +243,8 @@ namespace JoshuaOneEight
 
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
+
             // Sorted so the first prefix match offered is alphabetically first. The category box
             // uppercases input and StartsWith is case-sensitive, so only categories stored in
             // capitals are suggested.
