@@ -359,7 +359,8 @@ namespace JoshuaOneEight
         
         /// <summary>
         /// Only verse nodes enable answering and the context menu. mVerse is null otherwise, and
-        /// the check-answer handler relies on the button being disabled then.
+        /// the check-answer handler relies on the button and the answer box (whose Return runs
+        /// it) being disabled then, as they are at start.
         /// </summary>
         void _HandleTreeViewAfterSelect(object sender, TreeViewEventArgs e)
         {
